@@ -69,6 +69,69 @@ namespace EasyModbusClientExample.TT108Master
                 return;
             frm.toolStripButton2_Click(sender, e);
         }
+
+        /// <summary>
+        /// 读取通道参数后刷新页面：绑定不会主动轮询模型，所以各组控件重新读取模型的值
+        /// </summary>
+        public void btnUpload_Click(object sender, EventArgs e)
+        {
+            UpdateChannelParameters();
+            UpdateTransducerBlockInformation();
+            UpdateBlockResource();
+            UpdateMultiVarMeasurBlock();
+            UpdateAlarmResource();
+        }
+
+        /// <summary>
+        /// 组态参数：量程上下限、最小跨度、偏差、校准值
+        /// </summary>
+        public void UpdateChannelParameters()
+        {
+            textBoxUpperLimitOfRange.DataBindings["Text"]?.ReadValue();
+            textBoxLowerLimitOfRange.DataBindings["Text"]?.ReadValue();
+            textBoxMinimumSpanOfRange.DataBindings["Text"]?.ReadValue();
+            textBoxTemperatureDeviationValue.DataBindings["Text"]?.ReadValue();
+            textBoxHighValueOfCalibration.DataBindings["Text"]?.ReadValue();
+            textBoxLowValueOfCalibration.DataBindings["Text"]?.ReadValue();
+        }
+
+        /// <summary>
+        /// 传感器类型、线制、单位（下拉框由模型的回调选中）
+        /// </summary>
+        public void UpdateTransducerBlockInformation()
+        {
+            textBoxSensorType.Text = cmbSensorType.Text;
+            textBoxSensorWire.Text = cmbSensorWire.Text;
+            textBoxSensorUnit.Text = cmbSensorUnit.Text;
+        }
+
+        /// <summary>
+        /// 传感器上下限
+        /// </summary>
+        public void UpdateBlockResource()
+        {
+            textBoxUpperLimitOfSensor.DataBindings["Text"]?.ReadValue();
+            textBoxLowerLimitOfSensor.DataBindings["Text"]?.ReadValue();
+        }
+
+        /// <summary>
+        /// 测量值：温度、冷端温度、AD值
+        /// </summary>
+        public void UpdateMultiVarMeasurBlock()
+        {
+            textBoxTemperatureValue.DataBindings["Text"]?.ReadValue();
+            textBoxTemperatureValueOfColdEnd.DataBindings["Text"]?.ReadValue();
+            textBoxADValue.DataBindings["Text"]?.ReadValue();
+            textBoxADValueOfCold.DataBindings["Text"]?.ReadValue();
+        }
+
+        /// <summary>
+        /// 通道状态
+        /// </summary>
+        public void UpdateAlarmResource()
+        {
+            textBoxChannelState.DataBindings["Text"]?.ReadValue();
+        }
        
         int iSelectedOld_SensorType = 0;
         int iSelectedOld_SensorWire = 0;
@@ -276,8 +339,8 @@ namespace EasyModbusClientExample.TT108Master
                         UpdateUnits(cmbSensorUnit.Text);
 
                         float upper = 0, lower = 0;
-                        String type_checkbox = frm.channelParametersForm3.cmbSensorType.Text;
-                        String unit_checkbox = frm.channelParametersForm3.cmbSensorUnit.Text;
+                        String type_checkbox = cmbSensorType.Text;
+                        String unit_checkbox = cmbSensorUnit.Text;
                         // Range bounds depend on both type and unit text. Both combos must already
                         // show their new items at this point.
                         frm.GetUpperLowerRange(ref upper, ref lower, type_checkbox, unit_checkbox);
@@ -330,8 +393,8 @@ namespace EasyModbusClientExample.TT108Master
                 return;
 
             float Upper = 0, Lower = 0;
-            String type_checkbox = frm.channelParametersForm3.cmbSensorType.Text;
-            String unit_checkbox = frm.channelParametersForm3.cmbSensorUnit.Text;
+            String type_checkbox = cmbSensorType.Text;
+            String unit_checkbox = cmbSensorUnit.Text;
             frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
@@ -369,8 +432,8 @@ namespace EasyModbusClientExample.TT108Master
                 return;
 
             float Upper = 0, Lower = 0;
-            String type_checkbox = frm.channelParametersForm3.cmbSensorType.Text;
-            String unit_checkbox = frm.channelParametersForm3.cmbSensorUnit.Text;
+            String type_checkbox = cmbSensorType.Text;
+            String unit_checkbox = cmbSensorUnit.Text;
             frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
@@ -434,8 +497,8 @@ namespace EasyModbusClientExample.TT108Master
             if (frm == null)
                 return;
             float Upper = 0, Lower = 0;
-            String type_checkbox = frm.channelParametersForm3.cmbSensorType.Text;
-            String unit_checkbox = frm.channelParametersForm3.cmbSensorUnit.Text;
+            String type_checkbox = cmbSensorType.Text;
+            String unit_checkbox = cmbSensorUnit.Text;
             frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
@@ -467,8 +530,8 @@ namespace EasyModbusClientExample.TT108Master
             if (frm == null)
                 return;
             float Upper = 0, Lower = 0;
-            String type_checkbox = frm.channelParametersForm3.cmbSensorType.Text;
-            String unit_checkbox = frm.channelParametersForm3.cmbSensorUnit.Text;
+            String type_checkbox = cmbSensorType.Text;
+            String unit_checkbox = cmbSensorUnit.Text;
             frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
@@ -521,7 +584,7 @@ namespace EasyModbusClientExample.TT108Master
                 row["ID"] = 2;
                 row["Name"] = "2线制";
                 frm.mapChannelParametersDataModel[_iNumber].SensorWire_DataTable.Rows.Add(row);
-                cmbSensorWire.SelectedValue = 2;
+                cmbSensorWire.SelectedValue = (byte)2;
             }
             else
             {
@@ -535,7 +598,7 @@ namespace EasyModbusClientExample.TT108Master
                 rown["Name"] = "3线制";
                 frm.mapChannelParametersDataModel[_iNumber].SensorWire_DataTable.Rows.Add(rown);
 
-                cmbSensorWire.SelectedValue = 2;
+                cmbSensorWire.SelectedValue = (byte)2;
             }
 
 

@@ -14,14 +14,14 @@ namespace EasyModbusClientExample.TT108Master
     public partial class NCSTT108MasterModbusRTUForm : Form
     {
         public ModbusClient modbusClient;
-        public ChannelParametersForm1 channelParametersForm1;
-        public ChannelParametersForm2 channelParametersForm2;
+        public ChannelParametersForm3 channelParametersForm1;
+        public ChannelParametersForm3 channelParametersForm2;
         public ChannelParametersForm3 channelParametersForm3;
-        public ChannelParametersForm4 channelParametersForm4;
-        public ChannelParametersForm5 channelParametersForm5;
-        public ChannelParametersForm6 channelParametersForm6;
-        public ChannelParametersForm7 channelParametersForm7;
-        public ChannelParametersForm8 channelParametersForm8;
+        public ChannelParametersForm3 channelParametersForm4;
+        public ChannelParametersForm3 channelParametersForm5;
+        public ChannelParametersForm3 channelParametersForm6;
+        public ChannelParametersForm3 channelParametersForm7;
+        public ChannelParametersForm3 channelParametersForm8;
         public Dictionary<int, ChannelParametersDataModel> mapChannelParametersDataModel;
         private CommunicationTrafficForm comTraffic;
         private bool WriteChannelParams(int iNumber)

@@ -1,3 +1,4 @@
+using EasyModbusClientExample.TT108Master.Communication;
 using EasyModbusClientExample.TT108Master.DataModel;
 using System;
 using System.Collections.Generic;
@@ -292,7 +293,7 @@ namespace EasyModbusClientExample.TT108Master
             }
             else if (strType.ToUpper().Contains("4000OHM")) //线绕电位计 4000欧
             {
-                fUpper = 232;
+                fUpper = (4000 * 9 / 5) + 32;
                 fLower = (0 * 9 / 5) + 32;
             }
             else if (strType.ToUpper().Contains("RTD_CU50") || strType.ToUpper().Contains("RTD_CU100")) //铜电阻 Cu50/Cu100
@@ -534,11 +535,10 @@ namespace EasyModbusClientExample.TT108Master
 
             //做修正
             float fRange = 0.009f;
-            // The bound is compared by absolute value, so a value near the negated bound also
-            // snaps. For example, with a 100 mV range of -100..100, an input of -99.995 is within
-            // 0.005 of |100| and snaps to 100 here. The lower check below then snaps it again, to
-            // -100.
-            float fTempFlag = Math.Abs(Math.Abs(fValue) - Math.Abs(fUpperRange));
+            // The value is compared with each bound directly, so only a value near that bound
+            // snaps to it. For example, with a 100 mV range of -100..100, an input of 99.995
+            // snaps to 100 and -99.995 to -100.
+            float fTempFlag = Math.Abs(fValue - fUpperRange);
             // The difference is rounded to 3 decimals before the comparison, so float noise such
             // as 0.0090001 still counts as within 0.009.
             fTempFlag = (float)Math.Round(fTempFlag, 3);
@@ -546,7 +546,7 @@ namespace EasyModbusClientExample.TT108Master
                 fResult = fUpperRange;
             // This check runs after the upper one, so when both bounds are within 0.009 the lower
             // bound wins.
-            fTempFlag = Math.Abs(Math.Abs(fValue) - Math.Abs(fLowerRange));
+            fTempFlag = Math.Abs(fValue - fLowerRange);
             fTempFlag = (float)Math.Round(fTempFlag, 3);
             if (fTempFlag <= fRange)
                 fResult = fLowerRange;
@@ -733,7 +733,7 @@ namespace EasyModbusClientExample.TT108Master
             }
             else if (strSensorType.ToUpper().Contains("4000OHM")) //线绕电位计 4000欧
             {
-                fUpperRange = 232;
+                fUpperRange = (4000 * 9 / 5) + 32;
                 fLowerRange = (0 * 9 / 5) + 32;
             }
             else if (strSensorType.ToUpper().Contains("RTD_CU50") || strSensorType.ToUpper().Contains("RTD_CU100")) //铜电阻 Cu50/Cu100

@@ -1,11 +1,140 @@
 using System.Windows.Forms;
 using EasyModbus;
 using System.IO.Ports;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Threading;
+using EasyModbusClientExample.TT108Master.DataModel;
 
 namespace EasyModbusClientExample.TT108Master
 {
     public partial class NCSTT108MasterModbusRTUForm : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// 单位文字与通道页面单位列表的显示文字一致，GetUpperLowerRange按文字匹配单位
+        /// </summary>
+        public const string STR_UNIT_CELSIUS = "°C";
+        public const string STR_UNIT_FAHRENHEIT = "°F";
+        public const string STR_UNIT_RANKINE = "°R";
+        public const string STR_UNIT_OHM = "Ohm";
+        public const string STR_UNIT_MV = "mV";
+        public const uint UNIT_CELSIUS = 1001;
+
+        private PortForm portForm;
+        private bool bCmdRunning = false;
+        private int iCmd = 0;
+        private int iCmd_Write_Channel_Type = 0;
+        private Thread m_threadAutoCommand;
+        private string strCurrentNodeName = "";
+        private bool bKillDoubleTrriger = false;
+        private TreeNode LastNode;
+
+        //接收通道参数，触发事件更改标志位
+        public bool bUpdateDataViaCom = false;
+        public bool bUpdateDataWireViaCom = false;
+        public bool bUpdateDataColdJunctionViaCom = false;
+        public bool bUpdateDataUnitViaCom = false;
+        //接收串口参数，触发事件更改标志位
+        public bool bUpdateDataSlaveIDViaCom = false;
+        public bool bUpdateDataBaudrateViaCom = false;
+        public bool bUpdateDataDatabitViaCom = false;
+        public bool bUpdateDataParityViaCom = false;
+        public bool bUpdateDataStopbitsViaCom = false;
+
+        public DeviceIdentificationDataModel deviceIdentificationDataModel;
+        private DeviceIdentificationDataModel deviceIdentificationDataModelDuplicate;
+        public DeviceIdentificationForm deviceidentificationForm;
+
+        public NCSTT108MasterModbusRTUForm()
+        {
+            InitializeComponent();
+
+            modbusClient = new ModbusClient();
+
+            mapChannelParametersDataModel = new Dictionary<int, ChannelParametersDataModel>();
+            for (int i = 1; i <= 8; i++)
+                mapChannelParametersDataModel.Add(i, new ChannelParametersDataModel());
+            deviceIdentificationDataModel = new DeviceIdentificationDataModel();
+            deviceIdentificationDataModelDuplicate = new DeviceIdentificationDataModel();
+
+            channelParametersForm1 = new ChannelParametersForm3();
+            channelParametersForm2 = new ChannelParametersForm3();
+            channelParametersForm3 = new ChannelParametersForm3();
+            channelParametersForm4 = new ChannelParametersForm3();
+            channelParametersForm5 = new ChannelParametersForm3();
+            channelParametersForm6 = new ChannelParametersForm3();
+            channelParametersForm7 = new ChannelParametersForm3();
+            channelParametersForm8 = new ChannelParametersForm3();
+            deviceidentificationForm = new DeviceIdentificationForm();
+
+            portForm = new PortForm();
+        }
+
+        private void NCSTT108MasterModbusRTUForm_Load(object sender, EventArgs e)
+        {
+            //创建树形菜单
+            DataTable dt = CreateDataTable();
+            TreeNode rootNode = CreateRootNode();
+            CreateNode(dt, rootNode, "0");
+            treeView1.ExpandAll();
+
+            CreateVariableAssociationOfChannelParameters();
+            CreateVariableAssociationOfDeviceIdentification();
+            foreach (Form page in new Form[] { channelParametersForm1, channelParametersForm2, channelParametersForm3, channelParametersForm4,
+                channelParametersForm5, channelParametersForm6, channelParametersForm7, channelParametersForm8, deviceidentificationForm })
+                FollowDataSourceChanges(page);
+
+            //端口未连接
+            toolStripStatusLabel1.Text = "端口";
+            toolStripStatusLabel1.BackColor = Color.Red;
+        }
+
+        /// <summary>
+        /// Mono的数据绑定与.NET不同：Binding不响应INotifyPropertyChanged，绑定列表增删行后下拉框丢失选中项。
+        /// 这里让页面控件跟随模型属性的变化，下拉框的选中项跟随列表的当前位置
+        /// </summary>
+        private static void FollowDataSourceChanges(Control control)
+        {
+            foreach (Binding binding in control.DataBindings)
+            {
+                Binding bindingTemp = binding;
+                ((INotifyPropertyChanged)bindingTemp.DataSource).PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == bindingTemp.BindingMemberInfo.BindingField)
+                        bindingTemp.ReadValue();
+                };
+            }
+            ComboBox comboBox = control as ComboBox;
+            DataTable table = comboBox?.DataSource as DataTable;
+            if (table != null)
+            {
+                table.DefaultView.ListChanged += (s, e) =>
+                {
+                    int iPosition = comboBox.BindingContext[table].Position;
+                    if (comboBox.SelectedIndex != iPosition)
+                        comboBox.SelectedIndex = iPosition;
+                };
+            }
+            foreach (Control child in control.Controls)
+                FollowDataSourceChanges(child);
+        }
+
+        /// <summary>
+        /// 去掉缓冲区末尾连续的0字节
+        /// </summary>
+        private byte[] DeleteReverseContinuousZero(byte[] bytes)
+        {
+            int iLength = bytes.Length;
+            while (iLength > 0 && bytes[iLength - 1] == 0)
+                iLength--;
+            byte[] newBytes = new byte[iLength];
+            Array.Copy(bytes, newBytes, iLength);
+            return newBytes;
+        }
+
         /// <summary>
         /// This binds each of the eight channel panels to the model stored under the same number, 1
         /// through 8, in mapChannelParametersDataModel. All eight entries must exist before it
@@ -493,5 +622,116 @@ namespace EasyModbusClientExample.TT108Master
             channelParametersForm8.textBoxADValueOfCold.DataBindings.Add("Text", mapChannelParametersDataModel[i], "ADValueOfColdEnd");
         }
 
+        /// <summary>
+        /// 设备标识页面与deviceIdentificationDataModel的绑定，顺序同通道页面：DataSource、ValueMember、
+        /// DisplayMember、回调，最后SelectedValue
+        /// </summary>
+        private void CreateVariableAssociationOfDeviceIdentification()
+        {
+            deviceidentificationForm.cmbSlaveID.DataSource = deviceIdentificationDataModel.SlaveID_DataTable;
+            deviceidentificationForm.cmbSlaveID.ValueMember = "ID";
+            deviceidentificationForm.cmbSlaveID.DisplayMember = "Name";
+            deviceIdentificationDataModel.action_SlaveID_Combobox = action_SlaveID_Combobox;
+            deviceidentificationForm.cmbSlaveID.SelectedValue = deviceIdentificationDataModel.SlaveID_Combobox;
+
+            deviceidentificationForm.cmbBaudRate.DataSource = deviceIdentificationDataModel.BaudRate_DataTable;
+            deviceidentificationForm.cmbBaudRate.ValueMember = "ID";
+            deviceidentificationForm.cmbBaudRate.DisplayMember = "Name";
+            deviceIdentificationDataModel.action_BaudRate_Combobox = action_BaudRate_Combobox;
+            deviceidentificationForm.cmbBaudRate.SelectedValue = deviceIdentificationDataModel.BaudRate_Combobox;
+
+            deviceidentificationForm.cmbDataBits.DataSource = deviceIdentificationDataModel.DataBits_DataTable;
+            deviceidentificationForm.cmbDataBits.ValueMember = "ID";
+            deviceidentificationForm.cmbDataBits.DisplayMember = "Name";
+            deviceIdentificationDataModel.action_DataBits_Combobox = action_DataBits_Combobox;
+            deviceidentificationForm.cmbDataBits.SelectedValue = deviceIdentificationDataModel.DataBits_Combobox;
+
+            deviceidentificationForm.cmbParityMode.DataSource = deviceIdentificationDataModel.ParityMode_DataTable;
+            deviceidentificationForm.cmbParityMode.ValueMember = "ID";
+            deviceidentificationForm.cmbParityMode.DisplayMember = "Name";
+            deviceIdentificationDataModel.action_ParityMode_Combobox = action_ParityMode_Combobox;
+            deviceidentificationForm.cmbParityMode.SelectedValue = deviceIdentificationDataModel.ParityMode_Combobox;
+
+            deviceidentificationForm.cmbStopBits.DataSource = deviceIdentificationDataModel.StopBits_DataTable;
+            deviceidentificationForm.cmbStopBits.ValueMember = "ID";
+            deviceidentificationForm.cmbStopBits.DisplayMember = "Name";
+            deviceIdentificationDataModel.action_StopBits_Combobox = action_StopBits_Combobox;
+            deviceidentificationForm.cmbStopBits.SelectedValue = deviceIdentificationDataModel.StopBits_Combobox;
+
+            deviceidentificationForm.textBoxManufacture.DataBindings.Add("Text", deviceIdentificationDataModel, "Manufacture");
+            deviceidentificationForm.textBoxProductDesignation.DataBindings.Add("Text", deviceIdentificationDataModel, "ProductDesignation");
+            deviceidentificationForm.textBoxDeviceVersion.DataBindings.Add("Text", deviceIdentificationDataModel, "DeviceVersion");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_1.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_1", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_2.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_2", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_3.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_3", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_4.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_4", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_5.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_5", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_6.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_6", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_7.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_7", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxTemperatureValueOfChannel_8.DataBindings.Add("Text", deviceIdentificationDataModel, "TemperatureValueOfChannel_8", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxColdEndTemperatureValue.DataBindings.Add("Text", deviceIdentificationDataModel, "ColdEndTemperatureValueDisplay", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxMaxCollectedValue.DataBindings.Add("Text", deviceIdentificationDataModel, "MaxCollectedValue", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxMinCollectedValue.DataBindings.Add("Text", deviceIdentificationDataModel, "MinCollectedValue", true, DataSourceUpdateMode.Never, null, "F4");
+            deviceidentificationForm.textBoxAverageCollectedValue.DataBindings.Add("Text", deviceIdentificationDataModel, "AverageCollectedValue", true, DataSourceUpdateMode.Never, null, "F4");
+        }
+
+        private void action_SlaveID_Combobox(byte ivalue) { deviceidentificationForm.cmbSlaveID.SelectedValue = ivalue; }
+        private void action_BaudRate_Combobox(UInt32 ivalue) { deviceidentificationForm.cmbBaudRate.SelectedValue = ivalue; }
+        private void action_DataBits_Combobox(UInt16 ivalue) { deviceidentificationForm.cmbDataBits.SelectedValue = ivalue; }
+        private void action_ParityMode_Combobox(UInt16 ivalue) { deviceidentificationForm.cmbParityMode.SelectedValue = ivalue; }
+        private void action_StopBits_Combobox(UInt16 ivalue) { deviceidentificationForm.cmbStopBits.SelectedValue = ivalue; }
+
+        /// <summary>
+        /// 通道传感器类型的名称，取自该通道模型的类型表
+        /// </summary>
+        public string GetSensorTypeName(int iNumber)
+        {
+            DataRow[] rows = mapChannelParametersDataModel[iNumber].SensorType_DataTable.Select("ID=" + mapChannelParametersDataModel[iNumber].SensorType_Combobox);
+            return rows.Length > 0 ? rows[0]["Name"].ToString() : "";
+        }
+
+        /// <summary>
+        /// 设备标识页面上通道N温度旁的类型组：传感器类型名称和单位
+        /// </summary>
+        private void comboBoxGroupOfType_1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_1.Text = GetSensorTypeName(1);
+            deviceidentificationForm.textBoxUnitOfChannel_1.Text = mapChannelParametersDataModel[1].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_2.Text = GetSensorTypeName(2);
+            deviceidentificationForm.textBoxUnitOfChannel_2.Text = mapChannelParametersDataModel[2].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_3.Text = GetSensorTypeName(3);
+            deviceidentificationForm.textBoxUnitOfChannel_3.Text = mapChannelParametersDataModel[3].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_4.Text = GetSensorTypeName(4);
+            deviceidentificationForm.textBoxUnitOfChannel_4.Text = mapChannelParametersDataModel[4].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_5_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_5.Text = GetSensorTypeName(5);
+            deviceidentificationForm.textBoxUnitOfChannel_5.Text = mapChannelParametersDataModel[5].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_6_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_6.Text = GetSensorTypeName(6);
+            deviceidentificationForm.textBoxUnitOfChannel_6.Text = mapChannelParametersDataModel[6].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_7_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_7.Text = GetSensorTypeName(7);
+            deviceidentificationForm.textBoxUnitOfChannel_7.Text = mapChannelParametersDataModel[7].strSensorUnit;
+        }
+        private void comboBoxGroupOfType_8_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            deviceidentificationForm.textBoxTypeOfChannel_8.Text = GetSensorTypeName(8);
+            deviceidentificationForm.textBoxUnitOfChannel_8.Text = mapChannelParametersDataModel[8].strSensorUnit;
+        }
     }
 }

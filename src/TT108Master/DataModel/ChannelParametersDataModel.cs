@@ -576,11 +576,12 @@ namespace EasyModbusClientExample.TT108Master.DataModel
                         break;
                 }
                 
-                // The text is rebuilt on every set, even when the value is unchanged. Only
-                // "ChannelState" is raised here, so a screen bound to strChannelState is not told
-                // of the new text.
+                // The text is rebuilt on every set, even when the value is unchanged. Both
+                // "ChannelState" and "strChannelState" are raised, so a screen bound to the text
+                // shows the new state.
                 _strChannelState = strStage1 + " | " + strStage2;
                 NotifyPropertyChanged("ChannelState");
+                NotifyPropertyChanged("strChannelState");
             }
         }
 

@@ -210,6 +210,274 @@ namespace EasyModbusClientExample.TT108Master.DataModel
         }
 
         /// <summary>
+        /// 位号、描述、位置、应用、算法、各通道量程及设备编号（上传标签显示）
+        /// </summary>
+        private string _strTAG_NO = "";
+        private string _strTAG_DESC = "";
+        private string _strLocalization = "";
+        private string _strApplication = "";
+        private string _strAlgorithm = "";
+        private string _strESP1_LRV = "";
+        private string _strESP1_URV = "";
+        private string _strESP2_LRV = "";
+        private string _strESP2_URV = "";
+        private string _strESP3_LRV = "";
+        private string _strESP3_URV = "";
+        private string _strESP4_LRV = "";
+        private string _strESP4_URV = "";
+        private string _strESP5_LRV = "";
+        private string _strESP5_URV = "";
+        private string _strESP6_LRV = "";
+        private string _strESP6_URV = "";
+        private string _strESP7_LRV = "";
+        private string _strESP7_URV = "";
+        private string _strESP8_LRV = "";
+        private string _strESP8_URV = "";
+        private string _strULRV = "";
+        private string _strUURV = "";
+        private int _iEquip_No = 0;
+
+        public string strTAG_NO
+        {
+            get { return this._strTAG_NO; }
+            set
+            {
+                this._strTAG_NO = value;
+                NotifyPropertyChanged("strTAG_NO");
+            }
+        }
+
+        public string strTAG_DESC
+        {
+            get { return this._strTAG_DESC; }
+            set
+            {
+                this._strTAG_DESC = value;
+                NotifyPropertyChanged("strTAG_DESC");
+            }
+        }
+
+        public string strLocalization
+        {
+            get { return this._strLocalization; }
+            set
+            {
+                this._strLocalization = value;
+                NotifyPropertyChanged("strLocalization");
+            }
+        }
+
+        public string strApplication
+        {
+            get { return this._strApplication; }
+            set
+            {
+                this._strApplication = value;
+                NotifyPropertyChanged("strApplication");
+            }
+        }
+
+        public string strAlgorithm
+        {
+            get { return this._strAlgorithm; }
+            set
+            {
+                this._strAlgorithm = value;
+                NotifyPropertyChanged("strAlgorithm");
+            }
+        }
+
+        public string strESP1_LRV
+        {
+            get { return this._strESP1_LRV; }
+            set
+            {
+                this._strESP1_LRV = value;
+                NotifyPropertyChanged("strESP1_LRV");
+            }
+        }
+
+        public string strESP1_URV
+        {
+            get { return this._strESP1_URV; }
+            set
+            {
+                this._strESP1_URV = value;
+                NotifyPropertyChanged("strESP1_URV");
+            }
+        }
+
+        public string strESP2_LRV
+        {
+            get { return this._strESP2_LRV; }
+            set
+            {
+                this._strESP2_LRV = value;
+                NotifyPropertyChanged("strESP2_LRV");
+            }
+        }
+
+        public string strESP2_URV
+        {
+            get { return this._strESP2_URV; }
+            set
+            {
+                this._strESP2_URV = value;
+                NotifyPropertyChanged("strESP2_URV");
+            }
+        }
+
+        public string strESP3_LRV
+        {
+            get { return this._strESP3_LRV; }
+            set
+            {
+                this._strESP3_LRV = value;
+                NotifyPropertyChanged("strESP3_LRV");
+            }
+        }
+
+        public string strESP3_URV
+        {
+            get { return this._strESP3_URV; }
+            set
+            {
+                this._strESP3_URV = value;
+                NotifyPropertyChanged("strESP3_URV");
+            }
+        }
+
+        public string strESP4_LRV
+        {
+            get { return this._strESP4_LRV; }
+            set
+            {
+                this._strESP4_LRV = value;
+                NotifyPropertyChanged("strESP4_LRV");
+            }
+        }
+
+        public string strESP4_URV
+        {
+            get { return this._strESP4_URV; }
+            set
+            {
+                this._strESP4_URV = value;
+                NotifyPropertyChanged("strESP4_URV");
+            }
+        }
+
+        public string strESP5_LRV
+        {
+            get { return this._strESP5_LRV; }
+            set
+            {
+                this._strESP5_LRV = value;
+                NotifyPropertyChanged("strESP5_LRV");
+            }
+        }
+
+        public string strESP5_URV
+        {
+            get { return this._strESP5_URV; }
+            set
+            {
+                this._strESP5_URV = value;
+                NotifyPropertyChanged("strESP5_URV");
+            }
+        }
+
+        public string strESP6_LRV
+        {
+            get { return this._strESP6_LRV; }
+            set
+            {
+                this._strESP6_LRV = value;
+                NotifyPropertyChanged("strESP6_LRV");
+            }
+        }
+
+        public string strESP6_URV
+        {
+            get { return this._strESP6_URV; }
+            set
+            {
+                this._strESP6_URV = value;
+                NotifyPropertyChanged("strESP6_URV");
+            }
+        }
+
+        public string strESP7_LRV
+        {
+            get { return this._strESP7_LRV; }
+            set
+            {
+                this._strESP7_LRV = value;
+                NotifyPropertyChanged("strESP7_LRV");
+            }
+        }
+
+        public string strESP7_URV
+        {
+            get { return this._strESP7_URV; }
+            set
+            {
+                this._strESP7_URV = value;
+                NotifyPropertyChanged("strESP7_URV");
+            }
+        }
+
+        public string strESP8_LRV
+        {
+            get { return this._strESP8_LRV; }
+            set
+            {
+                this._strESP8_LRV = value;
+                NotifyPropertyChanged("strESP8_LRV");
+            }
+        }
+
+        public string strESP8_URV
+        {
+            get { return this._strESP8_URV; }
+            set
+            {
+                this._strESP8_URV = value;
+                NotifyPropertyChanged("strESP8_URV");
+            }
+        }
+
+        public string strULRV
+        {
+            get { return this._strULRV; }
+            set
+            {
+                this._strULRV = value;
+                NotifyPropertyChanged("strULRV");
+            }
+        }
+
+        public string strUURV
+        {
+            get { return this._strUURV; }
+            set
+            {
+                this._strUURV = value;
+                NotifyPropertyChanged("strUURV");
+            }
+        }
+
+        public int iEquip_No
+        {
+            get { return this._iEquip_No; }
+            set
+            {
+                this._iEquip_No = value;
+                NotifyPropertyChanged("iEquip_No");
+            }
+        }
+
+        /// <summary>
         /// Each serial setting has three parts: a table that feeds the combo box, the selected ID,
         /// and an optional callback that is told of the new ID.
         /// </summary>
