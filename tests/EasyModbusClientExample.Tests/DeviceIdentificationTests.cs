@@ -198,6 +198,7 @@ namespace EasyModbusClientExample.Tests
             {
                 Assert.Equal(200f, form.ConvertValue("RTD_Pt100", 200, 1001, 1001));
                 Assert.Equal(100f, form.ConvertValue("100mv", 100, 1243, 1243));
+                Assert.Equal(-850f, form.ConvertValue("RTD_Pt100", -850, 1001, 1001));
                 Assert.Equal(-100f, form.ConvertValue("100mv", -99.995f, 1243, 1243));
                 Assert.Equal(850f, form.ConvertValue("RTD_Pt100", 850.004f, 1001, 1001));
                 Assert.Equal(-328f, form.ConvertValue("RTD_Pt100", -200, 1001, 1002));
