@@ -693,45 +693,18 @@ namespace EasyModbusClientExample.TT108Master
         /// <summary>
         /// 设备标识页面上通道N温度旁的类型组：传感器类型名称和单位
         /// </summary>
-        private void comboBoxGroupOfType_1_SelectedIndexChanged(object sender, EventArgs e)
+        private void ShowTypeGroup(int iNumber, TextBox textBoxType, TextBox textBoxUnit)
         {
-            deviceidentificationForm.textBoxTypeOfChannel_1.Text = GetSensorTypeName(1);
-            deviceidentificationForm.textBoxUnitOfChannel_1.Text = mapChannelParametersDataModel[1].strSensorUnit;
+            textBoxType.Text = GetSensorTypeName(iNumber);
+            textBoxUnit.Text = mapChannelParametersDataModel[iNumber].strSensorUnit;
         }
-        private void comboBoxGroupOfType_2_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_2.Text = GetSensorTypeName(2);
-            deviceidentificationForm.textBoxUnitOfChannel_2.Text = mapChannelParametersDataModel[2].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_3_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_3.Text = GetSensorTypeName(3);
-            deviceidentificationForm.textBoxUnitOfChannel_3.Text = mapChannelParametersDataModel[3].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_4_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_4.Text = GetSensorTypeName(4);
-            deviceidentificationForm.textBoxUnitOfChannel_4.Text = mapChannelParametersDataModel[4].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_5_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_5.Text = GetSensorTypeName(5);
-            deviceidentificationForm.textBoxUnitOfChannel_5.Text = mapChannelParametersDataModel[5].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_6_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_6.Text = GetSensorTypeName(6);
-            deviceidentificationForm.textBoxUnitOfChannel_6.Text = mapChannelParametersDataModel[6].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_7_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_7.Text = GetSensorTypeName(7);
-            deviceidentificationForm.textBoxUnitOfChannel_7.Text = mapChannelParametersDataModel[7].strSensorUnit;
-        }
-        private void comboBoxGroupOfType_8_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            deviceidentificationForm.textBoxTypeOfChannel_8.Text = GetSensorTypeName(8);
-            deviceidentificationForm.textBoxUnitOfChannel_8.Text = mapChannelParametersDataModel[8].strSensorUnit;
-        }
+        private void comboBoxGroupOfType_1_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(1, deviceidentificationForm.textBoxTypeOfChannel_1, deviceidentificationForm.textBoxUnitOfChannel_1); }
+        private void comboBoxGroupOfType_2_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(2, deviceidentificationForm.textBoxTypeOfChannel_2, deviceidentificationForm.textBoxUnitOfChannel_2); }
+        private void comboBoxGroupOfType_3_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(3, deviceidentificationForm.textBoxTypeOfChannel_3, deviceidentificationForm.textBoxUnitOfChannel_3); }
+        private void comboBoxGroupOfType_4_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(4, deviceidentificationForm.textBoxTypeOfChannel_4, deviceidentificationForm.textBoxUnitOfChannel_4); }
+        private void comboBoxGroupOfType_5_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(5, deviceidentificationForm.textBoxTypeOfChannel_5, deviceidentificationForm.textBoxUnitOfChannel_5); }
+        private void comboBoxGroupOfType_6_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(6, deviceidentificationForm.textBoxTypeOfChannel_6, deviceidentificationForm.textBoxUnitOfChannel_6); }
+        private void comboBoxGroupOfType_7_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(7, deviceidentificationForm.textBoxTypeOfChannel_7, deviceidentificationForm.textBoxUnitOfChannel_7); }
+        private void comboBoxGroupOfType_8_SelectedIndexChanged(object sender, EventArgs e) { ShowTypeGroup(8, deviceidentificationForm.textBoxTypeOfChannel_8, deviceidentificationForm.textBoxUnitOfChannel_8); }
     }
 }

@@ -13,94 +13,76 @@ namespace EasyModbusClientExample.Tests
         [Fact]
         public void Read_fills_the_page_from_the_device_and_reads_every_channel()
         {
-            using (var device = new Device())
+            Ui.WithDevice((device, form) =>
             {
-                var form = Ui.Start();
-                try
-                {
-                    Ui.Connect(form);
-                    Ui.Select(form, Node);
+                Ui.Select(form, Node);
 
-                    var page = form.deviceidentificationForm;
-                    Assert.Equal("成功", Ui.Status(form));
-                    Assert.Equal("Transmitter Stand-in", page.textBoxManufacture.Text);
-                    Assert.Equal("TT108-SIM", page.textBoxProductDesignation.Text);
-                    Assert.Equal("02.10", page.textBoxDeviceVersion.Text);
-                    Assert.Equal(101.5f, Ui.Number(page.textBoxTemperatureValueOfChannel_1));
-                    Assert.Equal("TC_type_K", page.textBoxTypeOfChannel_1.Text);
-                    Assert.Equal(212f, Ui.Number(page.textBoxTemperatureValueOfChannel_5));
-                    Assert.Equal("TC_type_J", page.textBoxTypeOfChannel_5.Text);
-                    Assert.Equal("°F", page.textBoxUnitOfChannel_5.Text);
-                    Assert.Equal("K", page.textBoxUnitOfChannel_7.Text);
-                    Assert.Equal(23.5f, Ui.Number(page.textBoxColdEndTemperatureValue));
-                    Assert.Equal("°C", page.textBoxColdEndUnit.Text);
-                    Assert.Equal(300f, Ui.Number(page.textBoxMaxCollectedValue));
-                    Assert.Equal(-12.75f, Ui.Number(page.textBoxMinCollectedValue));
-                    Assert.Equal(97.7625f, Ui.Number(page.textBoxAverageCollectedValue));
-                    Assert.Equal((byte)1, page.cmbSlaveID.SelectedValue);
-                    Assert.Equal((uint)19200, page.cmbBaudRate.SelectedValue);
-                    Assert.Equal((ushort)0, page.cmbParityMode.SelectedValue);
-                    Assert.Equal((ushort)0x2000, page.cmbStopBits.SelectedValue);
-                    Assert.Equal(0x0902, form.mapChannelParametersDataModel[5].ChannelState);
-                    Assert.Equal(1000, form.mapChannelParametersDataModel[7].SensorUnit_Combobox);
-                    Assert.Equal(1, device.Count("fc=16") + device.Count("fc=43"));
-                }
-                finally { Ui.Close(form); }
-            }
+                var page = form.deviceidentificationForm;
+                Assert.Equal("成功", Ui.Status(form));
+                Assert.Equal("Transmitter Stand-in", page.textBoxManufacture.Text);
+                Assert.Equal("TT108-SIM", page.textBoxProductDesignation.Text);
+                Assert.Equal("02.10", page.textBoxDeviceVersion.Text);
+                Assert.Equal(101.5f, Ui.Number(page.textBoxTemperatureValueOfChannel_1));
+                Assert.Equal("TC_type_K", page.textBoxTypeOfChannel_1.Text);
+                Assert.Equal(212f, Ui.Number(page.textBoxTemperatureValueOfChannel_5));
+                Assert.Equal("TC_type_J", page.textBoxTypeOfChannel_5.Text);
+                Assert.Equal("°F", page.textBoxUnitOfChannel_5.Text);
+                Assert.Equal("K", page.textBoxUnitOfChannel_7.Text);
+                Assert.Equal(23.5f, Ui.Number(page.textBoxColdEndTemperatureValue));
+                Assert.Equal("°C", page.textBoxColdEndUnit.Text);
+                Assert.Equal(300f, Ui.Number(page.textBoxMaxCollectedValue));
+                Assert.Equal(-12.75f, Ui.Number(page.textBoxMinCollectedValue));
+                Assert.Equal(97.7625f, Ui.Number(page.textBoxAverageCollectedValue));
+                Assert.Equal((byte)1, page.cmbSlaveID.SelectedValue);
+                Assert.Equal((uint)19200, page.cmbBaudRate.SelectedValue);
+                Assert.Equal((ushort)0, page.cmbParityMode.SelectedValue);
+                Assert.Equal((ushort)0x2000, page.cmbStopBits.SelectedValue);
+                Assert.Equal(0x0902, form.mapChannelParametersDataModel[5].ChannelState);
+                Assert.Equal(1000, form.mapChannelParametersDataModel[7].SensorUnit_Combobox);
+                Assert.Equal(1, device.Count("fc=16") + device.Count("fc=43"));
+            });
         }
 
         [Fact]
         public void Write_sends_the_serial_settings_once_and_reconnects_with_them()
         {
-            using (var device = new Device())
+            Ui.WithDevice((device, form) =>
             {
-                var form = Ui.Start();
-                try
-                {
-                    Ui.Connect(form);
-                    Ui.Select(form, Node);
-                    var page = form.deviceidentificationForm;
-                    page.cmbSlaveID.SelectedValue = (byte)5;
-                    page.cmbParityMode.SelectedValue = (ushort)0x400;
-                    Assert.Equal(Color.Yellow, page.cmbSlaveID.BackColor);
-                    Assert.Equal(Color.Yellow, page.cmbParityMode.BackColor);
+                Ui.Select(form, Node);
+                var page = form.deviceidentificationForm;
+                page.cmbSlaveID.SelectedValue = (byte)5;
+                page.cmbParityMode.SelectedValue = (ushort)0x400;
+                Assert.Equal(Color.Yellow, page.cmbSlaveID.BackColor);
+                Assert.Equal(Color.Yellow, page.cmbParityMode.BackColor);
 
-                    Ui.Button(form, "toolStripButton2");
-                    Assert.Equal("成功", Ui.Status(form));
-                    Assert.Equal(1, device.Count("fc=16 start=0 qty=6"));
-                    Assert.Equal(SystemColors.Window, page.cmbSlaveID.BackColor);
-                    Assert.Equal(5, form.modbusClient.UnitIdentifier);
-                    Assert.Equal(Parity.Even, form.modbusClient.Parity);
-                    Assert.Equal(StopBits.One, form.modbusClient.StopBits);
+                Ui.Button(form, "toolStripButton2");
+                Assert.Equal("成功", Ui.Status(form));
+                Assert.Equal(1, device.Count("fc=16 start=0 qty=6"));
+                Assert.Equal(SystemColors.Window, page.cmbSlaveID.BackColor);
+                Assert.Equal(5, form.modbusClient.UnitIdentifier);
+                Assert.Equal(Parity.Even, form.modbusClient.Parity);
+                Assert.Equal(StopBits.One, form.modbusClient.StopBits);
 
-                    Ui.Button(form, "toolStripButton1");
-                    Assert.Equal("成功", Ui.Status(form));
-                    Assert.Equal((byte)5, page.cmbSlaveID.SelectedValue);
-                    Assert.Equal((ushort)0x400, page.cmbParityMode.SelectedValue);
-                    Assert.Equal((ushort)0, page.cmbStopBits.SelectedValue);
-                }
-                finally { Ui.Close(form); }
-            }
+                Ui.Button(form, "toolStripButton1");
+                Assert.Equal("成功", Ui.Status(form));
+                Assert.Equal((byte)5, page.cmbSlaveID.SelectedValue);
+                Assert.Equal((ushort)0x400, page.cmbParityMode.SelectedValue);
+                Assert.Equal((ushort)0, page.cmbStopBits.SelectedValue);
+            });
         }
 
         [Fact]
         public void Write_with_nothing_changed_is_refused_and_sends_nothing()
         {
-            using (var device = new Device())
+            Ui.WithDevice((device, form) =>
             {
-                var form = Ui.Start();
-                try
-                {
-                    Ui.Connect(form);
-                    Ui.Select(form, Node);
-                    string before = device.Log;
+                Ui.Select(form, Node);
+                string before = device.Log;
 
-                    Ui.Button(form, "toolStripButton2");
-                    Assert.Equal("无修改数据", Ui.Status(form));
-                    Assert.Equal(before, device.Log);
-                }
-                finally { Ui.Close(form); }
-            }
+                Ui.Button(form, "toolStripButton2");
+                Assert.Equal("无修改数据", Ui.Status(form));
+                Assert.Equal(before, device.Log);
+            });
         }
 
         /// <summary>
@@ -115,8 +97,7 @@ namespace EasyModbusClientExample.Tests
         [Fact]
         public void Serial_boxes_take_device_values_plainly_and_user_changes_in_yellow()
         {
-            var form = Ui.Start();
-            try
+            Ui.Run(form =>
             {
                 var page = Shown(form);
                 var model = form.deviceIdentificationDataModel;
@@ -137,15 +118,13 @@ namespace EasyModbusClientExample.Tests
                 Assert.Equal(9, model.SlaveID_Combobox);
                 Assert.Equal(Color.Yellow, page.cmbSlaveID.BackColor);
                 Assert.False(form.bUpdateDataSlaveIDViaCom);
-            }
-            finally { Ui.Close(form); }
+            });
         }
 
         [Fact]
         public void Parity_sets_data_bits_and_stop_bits_to_eleven_bit_characters()
         {
-            var form = Ui.Start();
-            try
+            Ui.Run(form =>
             {
                 var page = Shown(form);
                 var model = form.deviceIdentificationDataModel;
@@ -158,15 +137,13 @@ namespace EasyModbusClientExample.Tests
                 Assert.Equal(0x2000, model.StopBits_Combobox);
                 Assert.Equal((ushort)0x2000, page.cmbStopBits.SelectedValue);
                 Assert.Equal(Color.Yellow, page.cmbStopBits.BackColor);
-            }
-            finally { Ui.Close(form); }
+            });
         }
 
         [Fact]
         public void Cold_end_is_shown_in_the_unit_of_the_first_thermocouple_channel()
         {
-            var form = Ui.Start();
-            try
+            Ui.Run(form =>
             {
                 var page = Shown(form);
                 var channels = form.mapChannelParametersDataModel;
@@ -186,15 +163,13 @@ namespace EasyModbusClientExample.Tests
                 page.UpdateColdUnitAndValue();
                 Assert.Equal(25f, form.deviceIdentificationDataModel.ColdEndTemperatureValueDisplay);
                 Assert.Equal("°C", page.textBoxColdEndUnit.Text);
-            }
-            finally { Ui.Close(form); }
+            });
         }
 
         [Fact]
         public void ConvertValue_keeps_values_at_their_own_bound()
         {
-            var form = Ui.Start();
-            try
+            Ui.Run(form =>
             {
                 Assert.Equal(200f, form.ConvertValue("RTD_Pt100", 200, 1001, 1001));
                 Assert.Equal(100f, form.ConvertValue("100mv", 100, 1243, 1243));
@@ -203,8 +178,7 @@ namespace EasyModbusClientExample.Tests
                 Assert.Equal(850f, form.ConvertValue("RTD_Pt100", 850.004f, 1001, 1001));
                 Assert.Equal(-328f, form.ConvertValue("RTD_Pt100", -200, 1001, 1002));
                 Assert.Equal(373.15f, form.ConvertValue("TC_type_K", 100, 1001, 1000));
-            }
-            finally { Ui.Close(form); }
+            });
         }
     }
 }

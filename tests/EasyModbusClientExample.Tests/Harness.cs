@@ -156,7 +156,33 @@ namespace EasyModbusClientExample.Tests
             box.DataBindings["Text"].WriteValue();
         }
 
-        public static void Close(NCSTT108MasterModbusRTUForm form)
+        /// <summary>
+        /// Runs a test on a freshly started main window and closes it afterwards.
+        /// </summary>
+        public static void Run(Action<NCSTT108MasterModbusRTUForm> test)
+        {
+            var form = Start();
+            try { test(form); }
+            finally { Close(form); }
+        }
+
+        /// <summary>
+        /// The same with a fresh transmitter stand-in, connected through the port dialog unless told not to.
+        /// </summary>
+        public static void WithDevice(Action<Device, NCSTT108MasterModbusRTUForm> test) => WithDevice(true, test);
+
+        public static void WithDevice(bool connect, Action<Device, NCSTT108MasterModbusRTUForm> test)
+        {
+            using (var device = new Device())
+                Run(form =>
+                {
+                    if (connect)
+                        Connect(form);
+                    test(device, form);
+                });
+        }
+
+        static void Close(NCSTT108MasterModbusRTUForm form)
         {
             if (form.modbusClient.Connected)
                 form.modbusClient.Disconnect();

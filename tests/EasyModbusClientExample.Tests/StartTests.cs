@@ -10,8 +10,7 @@ namespace EasyModbusClientExample.Tests
         [Fact]
         public void Program_starts_with_the_tree_and_the_port_shown_as_not_connected()
         {
-            var form = Ui.Start();
-            try
+            Ui.Run(form =>
             {
                 var tree = Ui.Get<TreeView>(form, "treeView1");
                 TreeNode root = tree.Nodes[0];
@@ -19,8 +18,7 @@ namespace EasyModbusClientExample.Tests
                 Assert.Equal(Enumerable.Range(1, 8).Select(i => "通道(Channel) " + i), root.Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("端口", form.toolStripStatusLabel1.Text);
                 Assert.Equal(Color.Red, form.toolStripStatusLabel1.BackColor);
-            }
-            finally { Ui.Close(form); }
+            });
         }
     }
 }
