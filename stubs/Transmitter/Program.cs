@@ -43,6 +43,7 @@ namespace Transmitter
                 catch (IOException) { }
                 Rx.CompleteAdding();
             }) { IsBackground = true }.Start();
+            Console.Error.WriteLine($"transmitter stand-in answering as slave {slave}");
 
             try
             {

@@ -33,7 +33,7 @@ namespace EasyModbusClientExample.Tests
             socat.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             socat.Start();
             socat.BeginErrorReadLine();
-            for (int i = 0; i < 200 && !File.Exists(Port); i++)
+            for (int i = 0; i < 400 && !(File.Exists(Port) && Log.Contains("answering")); i++)
                 Thread.Sleep(25);
         }
 
