@@ -57,8 +57,6 @@ namespace EasyModbusClientExample.Tests
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
 
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
-
         public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
 
         public static void Pump(Func<bool> done, int ms = 20000)
