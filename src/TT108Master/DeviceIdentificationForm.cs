@@ -132,10 +132,11 @@ namespace EasyModbusClientExample.TT108Master
             string strUnit = NCSTT108MasterModbusRTUForm.STR_UNIT_CELSIUS;
             for (int i = 1; i <= 8; i++)
             {
-                if (frm.GetSensorTypeName(i).ToUpper().Contains("TC"))
+                string strName = frm.GetSensorTypeName(i);
+                if (strName.ToUpper().Contains("TC"))
                 {
                     ChannelParametersDataModel model = frm.mapChannelParametersDataModel[i];
-                    strType = frm.GetSensorTypeName(i);
+                    strType = strName;
                     uUnit = model.SensorUnit_Combobox;
                     strUnit = model.strSensorUnit;
                     break;
