@@ -31,10 +31,10 @@ namespace EasyModbusClientExample
                 {
                     string ss = this.dgv.Rows[i].Cells[4].Value.ToString();
 
-                    // The kind is the first two characters of the tag, e.g. "DI_IN1" gives "DI". A
-                    // tag shorter than two characters throws here.
-                    ss = ss.Substring(0, 2);
+                    // The kind is found in the tag as the list found it, e.g. "DI_IN1" gives "DI"
+                    // and "BLK_DO1" gives "DO".
                     ss = ss.ToUpper();
+                    ss = (ss.IndexOf("DI") >= 0) ? "DI" : "DO";
 
                     if (ss.Equals("DI")) DI_Count++;
                     if (ss.Equals("DO")) DO_Count++;

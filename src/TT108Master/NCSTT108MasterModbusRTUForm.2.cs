@@ -492,10 +492,10 @@ namespace EasyModbusClientExample.TT108Master
                             case "通道(Channel) 6":
                             case "通道(Channel) 7":
                             case "通道(Channel) 8":
-                                // The channel number comes from strCurrentNodeName, not from s.
-                                // For "通道(Channel) 3" the Replace leaves " 3", and Trim then Parse
-                                // give 3.
-                                int iChannel = int.Parse(strCurrentNodeName.Replace("通道(Channel)", "").Trim());
+                                // The channel number comes from s, the node at the time the
+                                // command started. For "通道(Channel) 3" the Replace leaves " 3",
+                                // and Trim then Parse give 3.
+                                int iChannel = int.Parse(s.Replace("通道(Channel)", "").Trim());
                                 bRet = WriteChannelParameters(iChannel);
                                 break;
                         }
@@ -513,7 +513,7 @@ namespace EasyModbusClientExample.TT108Master
                                 // groups are refreshed on the UI thread.
                                 for (var i = 1; i <= 8; i++)
                                 {
-                                    bRet = ReadChannelParameters(i);
+                                    bRet &= ReadChannelParameters(i);
                                     this.Invoke(new EventHandler(delegate
                                     {
                                         channelParametersForm1.btnUpload_Click(sender, new EventArgs());
@@ -549,7 +549,7 @@ namespace EasyModbusClientExample.TT108Master
                             case "通道(Channel) 6":
                             case "通道(Channel) 7":
                             case "通道(Channel) 8":
-                                int iChannel = int.Parse(strCurrentNodeName.Replace("通道(Channel)", "").Trim());
+                                int iChannel = int.Parse(s.Replace("通道(Channel)", "").Trim());
                                 bRet = ReadChannelParameters(iChannel);
                                 this.Invoke(new EventHandler(delegate
                                 {
@@ -606,10 +606,13 @@ namespace EasyModbusClientExample.TT108Master
                 bCmdRunning = false;
 
                 this.Invoke(new EventHandler(delegate { this.toolStripStatusLabel2.Text = "成功"; }));
-                // The snapshot is only taken when the last operation reported success. A failed
+                // The snapshot is only taken when every operation reported success. A failed
                 // read or write leaves the previous snapshot in place.
                 if (bRet == true) DuplicateNodeData(s);//复制节点信息
             }
+            // An aborted command leaves iCmd, bCmdRunning and the status to the newer command
+            // that aborted it.
+            catch (ThreadAbortException) { }
             catch (Exception ex)
             {
                 // Cleared here as well, so an exception during a read or write never leaves the
@@ -631,7 +634,7 @@ namespace EasyModbusClientExample.TT108Master
                         if (comTraffic.btnStop.Text == "Stop")
                         {
                             comTraffic.rtxtBoxMsg.Text += "Tx:  " + String.Join(" ", modbusClient.xmtDatas.Select(n => n.ToString("X2"))) + "\r\n";
-                            comTraffic.rtxtBoxMsg.Text += "Rx:  " + String.Join(" ", modbusClient.rcvDatas.Select(n => n.ToString("X"))) + "\r\n";
+                            comTraffic.rtxtBoxMsg.Text += "Rx:  " + String.Join(" ", modbusClient.rcvDatas.Select(n => n.ToString("X2"))) + "\r\n";
                         }
                     }
                 }));

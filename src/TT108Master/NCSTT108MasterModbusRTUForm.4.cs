@@ -54,7 +54,8 @@ namespace EasyModbusClientExample.TT108Master
                     // is marshalled through Invoke.
                     this.Invoke((EventHandler)(delegate
                     {
-                        comTraffic.rtxtBoxMsg.Text += recvTemp;
+                        if (comTraffic != null && !comTraffic.IsDisposed)
+                            comTraffic.rtxtBoxMsg.Text += recvTemp;
                     }));
                 }
 
@@ -130,7 +131,8 @@ namespace EasyModbusClientExample.TT108Master
 
                     this.Invoke((EventHandler)(delegate
                     {
-                        comTraffic.rtxtBoxMsg.Text += recvSerialParams;
+                        if (comTraffic != null && !comTraffic.IsDisposed)
+                            comTraffic.rtxtBoxMsg.Text += recvSerialParams;
                     }));
                 }
 
@@ -138,8 +140,8 @@ namespace EasyModbusClientExample.TT108Master
                 {
                     // Only the low byte of register 0 is kept as the slave ID.
                     deviceIdentificationDataModel.SlaveID_Combobox = (byte)(serialParams[0] & 0xFF);
-                    // Register 1 is not read here. The baud rate comes whole from register 2.
-                    deviceIdentificationDataModel.BaudRate_Combobox = (UInt32)serialParams[2];
+                    // The baud rate spans registers 1 and 2, high word first, as it is written.
+                    deviceIdentificationDataModel.BaudRate_Combobox = ((UInt32)serialParams[1] << 16) | (UInt32)serialParams[2];
                     deviceIdentificationDataModel.DataBits_Combobox = (ushort)(serialParams[3] & 0xFFFF);
                     deviceIdentificationDataModel.ParityMode_Combobox = (ushort)(serialParams[4] & 0xFFFF);
                     deviceIdentificationDataModel.StopBits_Combobox = (ushort)(serialParams[5] & 0xFFFF);

@@ -104,7 +104,8 @@ namespace EasyModbusClientExample.TT108Master
                     // arrives in one piece after its Tx line.
                     this.Invoke(new EventHandler(delegate
                     {
-                        comTraffic.rtxtBoxMsg.Text += strDisplayRcvMsg;
+                        if (comTraffic != null && !comTraffic.IsDisposed)
+                            comTraffic.rtxtBoxMsg.Text += strDisplayRcvMsg;
                     }));
                 }
                 #endregion
@@ -219,7 +220,8 @@ namespace EasyModbusClientExample.TT108Master
 
                     this.Invoke(new EventHandler(delegate
                     {
-                        comTraffic.rtxtBoxMsg.Text += strDisplayRcvMsg;
+                        if (comTraffic != null && !comTraffic.IsDisposed)
+                            comTraffic.rtxtBoxMsg.Text += strDisplayRcvMsg;
                     }));
                 }
                 #endregion

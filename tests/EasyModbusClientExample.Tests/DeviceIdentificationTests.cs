@@ -40,6 +40,15 @@ namespace EasyModbusClientExample.Tests
                 Assert.Equal(0x0902, form.mapChannelParametersDataModel[5].ChannelState);
                 Assert.Equal(1000, form.mapChannelParametersDataModel[7].SensorUnit_Combobox);
                 Assert.Equal(1, device.Count("fc=16") + device.Count("fc=43"));
+
+                // a device set to 115200 holds the high word in register 1; the value the read
+                // hands to the baud box is taken before Mono's box falls back to its first row
+                var read = new System.Collections.Generic.List<uint>();
+                var show = form.deviceIdentificationDataModel.action_BaudRate_Combobox;
+                form.deviceIdentificationDataModel.action_BaudRate_Combobox = baud => { read.Add(baud); show(baud); };
+                form.modbusClient.WriteMultipleRegisters(1, new[] { 1, 0xC200 });
+                Ui.Button(form, "toolStripButton1");
+                Assert.Equal(115200u, read[0]);
             });
         }
 

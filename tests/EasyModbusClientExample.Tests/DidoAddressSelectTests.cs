@@ -27,7 +27,7 @@ namespace EasyModbusClientExample.Tests
             dialog.mpxml_644_io_ext_vs["4"] = Row("addr", "300", "offset", "3");
             dialog.mpxml_644_io_ext["1"] = Block("di_in1");
             dialog.mpxml_644_io_ext["2"] = Block("DI_IN2");
-            dialog.mpxml_644_io_ext["3"] = Block("DO_OUT1");
+            dialog.mpxml_644_io_ext["3"] = Block("BLK_DO1");
             dialog.mpxml_644_io_ext["4"] = Block("AI_1");
             dialog.Show();
             try
@@ -48,7 +48,10 @@ namespace EasyModbusClientExample.Tests
                 Assert.True(dialog.Visible);
 
                 rows[1].Cells[0].Value = false;
-                ok.PerformClick();
+                message = null;
+                using (Ui.OnDialog<Form>(box => { message = box.Text; box.Close(); }))
+                    ok.PerformClick();
+                Assert.Null(message);
                 Ui.Pump(() => !dialog.Visible);
                 Assert.Equal("100", dialog.mpdidoAddrOffset["DI"]["addr"]);
                 Assert.Equal("0", dialog.mpdidoAddrOffset["DI"]["offset"]);

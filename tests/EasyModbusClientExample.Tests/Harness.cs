@@ -82,8 +82,9 @@ namespace EasyModbusClientExample.Tests
 
         /// <summary>
         /// Hands the next modal window of type T that opens to act (from a timer, since the modal loop runs it).
+        /// Disposing the returned timer stops waiting.
         /// </summary>
-        public static void OnDialog<T>(Action<T> act) where T : Form
+        public static System.Windows.Forms.Timer OnDialog<T>(Action<T> act) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -96,6 +97,7 @@ namespace EasyModbusClientExample.Tests
                 act(dialog);
             };
             timer.Start();
+            return timer;
         }
 
         public static void Connect(NCSTT108MasterModbusRTUForm form, byte slave = 1)
