@@ -1,14 +1,8 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using System.IO.Ports;
-using EasyModbus.Exceptions;
-using Newtonsoft.Json;
-using ExcelDataReader;
-using System.Diagnostics.SymbolStore;
 
 namespace EasyModbusClientExample.TT108Master
 {

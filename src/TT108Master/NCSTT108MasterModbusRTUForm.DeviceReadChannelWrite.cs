@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Net.Sockets;
-using EasyModbusClientExample.TT108Master.DataModel;
 using System.Drawing;
 using System.Linq;
 

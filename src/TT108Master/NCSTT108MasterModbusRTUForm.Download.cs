@@ -1,17 +1,10 @@
 using System;
 using System.Drawing;
-using EasyModbus;
 using System.Windows.Forms;
 using System.Threading;
 
 
-using MODEM_CHANNEL_A = EasyModbus.ModbusClient;
-using EasyModbusClientExample.TT108Master.DataModel;
 using System.Linq;
-using System.Windows.Forms.VisualStyles;
-using System.IO.Compression;
-using System.Runtime.ConstrainedExecution;
-using static EasyModbus.ModbusClient;
 
 namespace EasyModbusClientExample.TT108Master
 {

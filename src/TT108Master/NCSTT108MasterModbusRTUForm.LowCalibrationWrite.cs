@@ -1,8 +1,5 @@
-using EasyModbus;
-using EasyModbusClientExample.TT108Master.DataModel;
 using System;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace EasyModbusClientExample.TT108Master
 {

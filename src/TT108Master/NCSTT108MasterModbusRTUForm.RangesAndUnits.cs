@@ -1,9 +1,7 @@
 using EasyModbusClientExample.TT108Master.Communication;
-using EasyModbusClientExample.TT108Master.DataModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace EasyModbusClientExample.TT108Master

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using EasyModbus;
-using System.IO.Ports;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
