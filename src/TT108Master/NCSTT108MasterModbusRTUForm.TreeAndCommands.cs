@@ -480,7 +480,6 @@ namespace EasyModbusClientExample.TT108Master
                 switch (iCmd)
                 {
                     case 1:
-                        #region completed
                         switch (s)
                         {
                             case "设备标识(Device Identification)": bRet = WriteDeviceIdentification(); break;
@@ -499,10 +498,8 @@ namespace EasyModbusClientExample.TT108Master
                                 bRet = WriteChannelParameters(iChannel);
                                 break;
                         }
-                        #endregion
                         break;
                     case 2:
-                        #region completed
                         switch (s)
                         {
                             case "设备标识(Device Identification)":
@@ -594,7 +591,6 @@ namespace EasyModbusClientExample.TT108Master
                                 }));
                                 break;
                         }
-                        #endregion
                         break;
                     default:
                         break;

@@ -715,8 +715,6 @@ namespace EasyModbusClientExample.TT108Master.DataModel
         /// </summary>
         public DeviceIdentificationDataModel() :base()
         {
-            //// 3.Create DataTable ComboBox
-
             CreateComboboxDataTable();
 
         }
