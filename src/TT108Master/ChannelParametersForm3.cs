@@ -339,11 +339,9 @@ namespace EasyModbusClientExample.TT108Master
                         UpdateUnits(cmbSensorUnit.Text);
 
                         float upper = 0, lower = 0;
-                        String type_checkbox = cmbSensorType.Text;
-                        String unit_checkbox = cmbSensorUnit.Text;
                         // Range bounds depend on both type and unit text. Both combos must already
                         // show their new items at this point.
-                        frm.GetUpperLowerRange(ref upper, ref lower, type_checkbox, unit_checkbox);
+                        frm.GetUpperLowerRange(ref upper, ref lower, cmbSensorType.Text, cmbSensorUnit.Text);
 
                         // Received data already carries its own limits, so only the highlight is
                         // cleared.
@@ -393,9 +391,7 @@ namespace EasyModbusClientExample.TT108Master
                 return;
 
             float Upper = 0, Lower = 0;
-            String type_checkbox = cmbSensorType.Text;
-            String unit_checkbox = cmbSensorUnit.Text;
-            frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
+            frm.GetUpperLowerRange(ref Upper, ref Lower, cmbSensorType.Text, cmbSensorUnit.Text);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
             {
@@ -432,9 +428,7 @@ namespace EasyModbusClientExample.TT108Master
                 return;
 
             float Upper = 0, Lower = 0;
-            String type_checkbox = cmbSensorType.Text;
-            String unit_checkbox = cmbSensorUnit.Text;
-            frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
+            frm.GetUpperLowerRange(ref Upper, ref Lower, cmbSensorType.Text, cmbSensorUnit.Text);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
             {
@@ -497,9 +491,7 @@ namespace EasyModbusClientExample.TT108Master
             if (frm == null)
                 return;
             float Upper = 0, Lower = 0;
-            String type_checkbox = cmbSensorType.Text;
-            String unit_checkbox = cmbSensorUnit.Text;
-            frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
+            frm.GetUpperLowerRange(ref Upper, ref Lower, cmbSensorType.Text, cmbSensorUnit.Text);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
             {
@@ -530,9 +522,7 @@ namespace EasyModbusClientExample.TT108Master
             if (frm == null)
                 return;
             float Upper = 0, Lower = 0;
-            String type_checkbox = cmbSensorType.Text;
-            String unit_checkbox = cmbSensorUnit.Text;
-            frm.GetUpperLowerRange(ref Upper, ref Lower, type_checkbox, unit_checkbox);
+            frm.GetUpperLowerRange(ref Upper, ref Lower, cmbSensorType.Text, cmbSensorUnit.Text);
             TextBox textValue = sender as TextBox;
             if (textValue != null)
             {

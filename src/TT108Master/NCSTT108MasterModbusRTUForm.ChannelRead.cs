@@ -63,36 +63,36 @@ namespace EasyModbusClientExample.TT108Master
                     // so each prints as two hex pairs.
                     _h0 = (Byte)(modbusClient.rcvDatas[3] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[3] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{dataSlaveAddr.ToString("X2")} {dataFuncCode.ToString("X2")} {dataByteCnt.ToString("X2")} {_h0.ToString("X2")} {_h1.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{dataSlaveAddr.ToString("X2")} {dataFuncCode.ToString("X2")} {dataByteCnt.ToString("X2")} {_h0.ToString("X2")} {_h1.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[4] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[4] & 0xFF);
                     Byte _h2 = (Byte)(modbusClient.rcvDatas[5] >> 8 & 0xFF);
                     Byte _h3 = (Byte)(modbusClient.rcvDatas[5] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[6] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[6] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[7] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[7] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[8] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[8] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[9] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[9] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[10] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[10] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[11] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[11] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[12] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[12] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[13] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[13] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     // The last two entries are printed as single bytes with no split.
                     _h0 = (Byte)(modbusClient.rcvDatas[14] & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[15] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")}\r\n");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")}\r\n";
 
                     // Only the finished string is appended on the UI thread, so the Rx line
                     // arrives in one piece after its Tx line.
@@ -163,54 +163,54 @@ namespace EasyModbusClientExample.TT108Master
                     Byte dataByteCnt = (Byte)(modbusClient.rcvDatas[2] & 0xff);
                     // The header bytes go in first. The next four data entries each print as one
                     // two-byte group.
-                    strDisplayRcvMsg += string.Format($"{dataSlaveAddr.ToString("X2")} {dataFuncCode.ToString("X2")} {dataByteCnt.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{dataSlaveAddr.ToString("X2")} {dataFuncCode.ToString("X2")} {dataByteCnt.ToString("X2")} ";
                     Byte _h0, _h1;
                     _h0 = (Byte)(modbusClient.rcvDatas[3] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[3] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[4] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[4] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[5] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[5] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[6] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[6] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[7] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[7] & 0xFF);
                     Byte _h2 = (Byte)(modbusClient.rcvDatas[8] >> 8 & 0xFF);
                     Byte _h3 = (Byte)(modbusClient.rcvDatas[8] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[9] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[9] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[10] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[10] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[11] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[11] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[12] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[12] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[13] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[13] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[14] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[14] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[15] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[15] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[16] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[16] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     _h0 = (Byte)(modbusClient.rcvDatas[17] >> 8 & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[17] & 0xFF);
                     _h2 = (Byte)(modbusClient.rcvDatas[18] >> 8 & 0xFF);
                     _h3 = (Byte)(modbusClient.rcvDatas[18] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")} {_h2.ToString("X2")} {_h3.ToString("X2")} ";
                     // The last two entries are printed as single bytes with no split.
                     _h0 = (Byte)(modbusClient.rcvDatas[19] & 0xFF);
                     _h1 = (Byte)(modbusClient.rcvDatas[20] & 0xFF);
-                    strDisplayRcvMsg += string.Format($"{_h0.ToString("X2")} {_h1.ToString("X2")}\r\n");
+                    strDisplayRcvMsg += $"{_h0.ToString("X2")} {_h1.ToString("X2")}\r\n";
 
                     this.Invoke(new EventHandler(delegate
                     {

@@ -303,7 +303,7 @@ namespace EasyModbusClientExample.TT108Master
 
             iRegIndex = 0;
 
-            Ints[0] = (int)deviceIdentificationDataModel.SlaveID_Combobox;
+            Ints[0] = deviceIdentificationDataModel.SlaveID_Combobox;
             // The 32-bit baud rate is split across two registers with the high word first. For
             // example, 115200 = 0x0001C200 gives Ints[1] = 0x0001 and Ints[2] = 0xC200.
             Ints[1] = (int)((deviceIdentificationDataModel.BaudRate_Combobox >> 16) & 0xffff);
@@ -311,8 +311,8 @@ namespace EasyModbusClientExample.TT108Master
             // This keeps the data bits register position in the block. The value written is always
             // 0.
             Ints[3] = 0; //data bit
-            Ints[4] = (int)(deviceIdentificationDataModel.ParityMode_Combobox); //ushort->int
-            Ints[5] = (int)(deviceIdentificationDataModel.StopBits_Combobox);  //ushort->int
+            Ints[4] = deviceIdentificationDataModel.ParityMode_Combobox; //ushort->int
+            Ints[5] = deviceIdentificationDataModel.StopBits_Combobox;  //ushort->int
 
             // One multi-register write with no retries. A second try would go out after the device
             // may already have switched settings.

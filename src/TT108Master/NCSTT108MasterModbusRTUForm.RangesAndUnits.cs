@@ -59,10 +59,10 @@ namespace EasyModbusClientExample.TT108Master
                 // K, 1001 Celsius, 1002 Fahrenheit, 1003 Rankine. They are added in this order, so
                 // the rows appear in this order.
                 Dictionary<ushort, string> mapTemp = new Dictionary<ushort, string>();
-                mapTemp.Add((ushort)1000, "K");
-                mapTemp.Add((ushort)1001, STR_UNIT_CELSIUS);
-                mapTemp.Add((ushort)1002, STR_UNIT_FAHRENHEIT);
-                mapTemp.Add((ushort)1003, STR_UNIT_RANKINE);
+                mapTemp.Add(1000, "K");
+                mapTemp.Add(1001, STR_UNIT_CELSIUS);
+                mapTemp.Add(1002, STR_UNIT_FAHRENHEIT);
+                mapTemp.Add(1003, STR_UNIT_RANKINE);
                 foreach (ushort iKey in mapTemp.Keys)
                 {
                     DataRow tDotUnit = mapChannelParametersDataModel[iNumber].SensorUnit_DataTable.NewRow();
@@ -75,7 +75,7 @@ namespace EasyModbusClientExample.TT108Master
             {
                 mapChannelParametersDataModel[iNumber].SensorUnit_DataTable.Rows.Clear();
                 Dictionary<ushort, string> mapTemp = new Dictionary<ushort, string>();
-                mapTemp.Add((ushort)1281, STR_UNIT_OHM);
+                mapTemp.Add(1281, STR_UNIT_OHM);
                 foreach (ushort iKey in mapTemp.Keys)
                 {
                     DataRow tDotUnit = mapChannelParametersDataModel[iNumber].SensorUnit_DataTable.NewRow();
@@ -88,7 +88,7 @@ namespace EasyModbusClientExample.TT108Master
             {
                 mapChannelParametersDataModel[iNumber].SensorUnit_DataTable.Rows.Clear();
                 Dictionary<ushort, string> mapTemp = new Dictionary<ushort, string>();
-                mapTemp.Add((ushort)1243, STR_UNIT_MV);
+                mapTemp.Add(1243, STR_UNIT_MV);
                 foreach (ushort iKey in mapTemp.Keys)
                 {
                     DataRow tDotUnit = mapChannelParametersDataModel[iNumber].SensorUnit_DataTable.NewRow();
@@ -426,8 +426,6 @@ namespace EasyModbusClientExample.TT108Master
         /// <returns>转换后的结果</returns>
         public float ConvertValue(string strSensorType, float fValue, uint uSrcUnit, uint uDstUnit)
         {
-            float fResult = 0;
-
             //①先将源值转换为摄氏度
             float fTemp = ConvertToCelsius(fValue, uSrcUnit);
 
@@ -441,9 +439,7 @@ namespace EasyModbusClientExample.TT108Master
             fTemp2 = ModifiedBoundaryValue(fTemp3, strSensorType, uDstUnit);
 
             //⑤保留两位小数
-            float fTemp4 = (float)Math.Round(fTemp2, 2);
-
-            return fResult = fTemp4;
+            return (float)Math.Round(fTemp2, 2);
         }
 
         #region 私有辅助函数定义
@@ -462,7 +458,7 @@ namespace EasyModbusClientExample.TT108Master
             if(SrcUnit == 1000)
             {
                 // For example, 273.15 K gives 0 °C.
-                fResult = (float)(fSrcValue - 273.15f);
+                fResult = fSrcValue - 273.15f;
             }
             else if(SrcUnit == 1001 || SrcUnit == 1243 || SrcUnit == 1281)
             {
@@ -470,12 +466,12 @@ namespace EasyModbusClientExample.TT108Master
             }
             else if(SrcUnit == 1002)
             {
-                fResult = (float)((fSrcValue - 32) * 5 / 9f);
+                fResult = (fSrcValue - 32) * 5 / 9f;
             }
             else if(SrcUnit == 1003)
             {
                 // Rankine is converted through its absolute zero offset: 491.67 °R gives 0 °C.
-                fResult = (float)((fSrcValue - 491.67f) * 5 / 9f);
+                fResult = (fSrcValue - 491.67f) * 5 / 9f;
             }
 
             // Unknown units fall through and return 0.
@@ -495,7 +491,7 @@ namespace EasyModbusClientExample.TT108Master
             // °C gives 212 °F and 671.67 °R.
             if (DstUnit == 1000)
             {
-                fResult = (float)(fCelsiusValue + 273.15f);
+                fResult = fCelsiusValue + 273.15f;
             }
             else if (DstUnit == 1001 || DstUnit == 1243 || DstUnit == 1281)
             {
@@ -503,11 +499,11 @@ namespace EasyModbusClientExample.TT108Master
             }
             else if (DstUnit == 1002)
             {
-                fResult = (float)(fCelsiusValue * 9 / 5f + 32);
+                fResult = fCelsiusValue * 9 / 5f + 32;
             }
             else if (DstUnit == 1003)
             {
-                fResult = (float)(fCelsiusValue * 9 / 5f + 491.67f);
+                fResult = fCelsiusValue * 9 / 5f + 491.67f;
             }
 
             // An unknown target unit returns 0.

@@ -156,7 +156,6 @@ namespace EasyModbusClientExample.TT108Master
             // strCurrentNodeName is what the read and write threads receive and parse for the
             // channel number, so it must be set before toolStripButton1_Click runs below.
             strCurrentNodeName = e.Node.Text;//保存当前选中的节点名字
-            String stmp = LastNode == null ? "" : LastNode.Text;
             ShowForms(e.Node.Text);
             // Reuses the toolbar read handler, so changing pages also aborts any read still
             // running for the old page, as toolStripButton1_Click does.
@@ -620,7 +619,7 @@ namespace EasyModbusClientExample.TT108Master
                 {
                     // Any exception text is shown in the status bar, followed by a prompt to read
                     // the page manually.
-                    this.toolStripStatusLabel2.Text = ex.Message.ToString() + string.Format("-请手动读取本页参数！");
+                    this.toolStripStatusLabel2.Text = ex.Message + "-请手动读取本页参数！";
                     //comTraffic报文信息，通讯异常时操作
                     if (comTraffic != null && comTraffic.IsDisposed == false)
                     {
@@ -718,7 +717,7 @@ namespace EasyModbusClientExample.TT108Master
                         Thread.Sleep(30);
                         iCmd = 0;
                         bCmdRunning = false;
-                        Console.WriteLine(string.Format($@"----threadstate:{m_threadAutoCommand.ThreadState}"));
+                        Console.WriteLine($@"----threadstate:{m_threadAutoCommand.ThreadState}");
                     }
                 }
                 catch (Exception) { }

@@ -99,11 +99,10 @@ namespace EasyModbusClientExample.TT108Master
         {
             foreach (Binding binding in control.DataBindings)
             {
-                Binding bindingTemp = binding;
-                ((INotifyPropertyChanged)bindingTemp.DataSource).PropertyChanged += (s, e) =>
+                ((INotifyPropertyChanged)binding.DataSource).PropertyChanged += (s, e) =>
                 {
-                    if (e.PropertyName == bindingTemp.BindingMemberInfo.BindingField)
-                        bindingTemp.ReadValue();
+                    if (e.PropertyName == binding.BindingMemberInfo.BindingField)
+                        binding.ReadValue();
                 };
             }
             ComboBox comboBox = control as ComboBox;
