@@ -657,7 +657,7 @@ namespace EasyModbusClientExample.TT108Master
                 {
                     // If the rebuilt list already selects the default ID, the index may not move.
                     // The unit handler is then called directly so the limits still reset.
-                    if (1001 == (UInt16)cmbSensorUnit.SelectedValue)
+                    if (NCSTT108MasterModbusRTUForm.UNIT_CELSIUS == (UInt16)cmbSensorUnit.SelectedValue)
                     {
                         cmbSensorUnit_SelectedIndexChanged(cmbSensorUnit, new System.EventArgs());
                     }

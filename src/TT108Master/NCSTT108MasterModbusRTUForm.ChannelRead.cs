@@ -235,7 +235,7 @@ namespace EasyModbusClientExample.TT108Master
                     // This maps the unit code to its display text. The codes are 1001 for Celsius,
                     // 1002 for Fahrenheit, 1003 for Rankine, 1000 for K, 1243 for mV and 1281 for
                     // ohm. Any other code leaves the text empty.
-                    if (iSensorUnit == 1001) strUnit = STR_UNIT_CELSIUS;
+                    if (iSensorUnit == UNIT_CELSIUS) strUnit = STR_UNIT_CELSIUS;
                     else if (iSensorUnit == 1002) strUnit = STR_UNIT_FAHRENHEIT;
                     else if (iSensorUnit == 1003) strUnit = STR_UNIT_RANKINE;
                     else if (iSensorUnit == 1000) strUnit = "K";

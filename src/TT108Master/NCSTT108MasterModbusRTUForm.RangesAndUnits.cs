@@ -460,7 +460,7 @@ namespace EasyModbusClientExample.TT108Master
                 // For example, 273.15 K gives 0 °C.
                 fResult = fSrcValue - 273.15f;
             }
-            else if(SrcUnit == 1001 || SrcUnit == 1243 || SrcUnit == 1281)
+            else if(SrcUnit == UNIT_CELSIUS || SrcUnit == 1243 || SrcUnit == 1281)
             {
                 fResult = fSrcValue;
             }
@@ -493,7 +493,7 @@ namespace EasyModbusClientExample.TT108Master
             {
                 fResult = fCelsiusValue + 273.15f;
             }
-            else if (DstUnit == 1001 || DstUnit == 1243 || DstUnit == 1281)
+            else if (DstUnit == UNIT_CELSIUS || DstUnit == 1243 || DstUnit == 1281)
             {
                 fResult = fCelsiusValue;
             }
@@ -561,7 +561,7 @@ namespace EasyModbusClientExample.TT108Master
 
             if (uSensorUnit == 1000)
                 this.GetUpperLowerRangeOfKELVINS(strSensorType, ref fUpperRange, ref fLowerRange);
-            else if(uSensorUnit == 1001 || uSensorUnit == 1243 || uSensorUnit == 1281)
+            else if(uSensorUnit == UNIT_CELSIUS || uSensorUnit == 1243 || uSensorUnit == 1281)
                 this.GetUpperLowerRangeOfCELSIUS(strSensorType, ref fUpperRange, ref fLowerRange);
             else if (uSensorUnit == 1002)
                 this.GetUpperLowerRangeOfFAHRENHEIT(strSensorType, ref fUpperRange, ref fLowerRange);
