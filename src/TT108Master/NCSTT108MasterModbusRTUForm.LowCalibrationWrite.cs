@@ -41,13 +41,13 @@ namespace EasyModbusClientExample.TT108Master
                 //通讯日志发送报文
                 if (this.comTraffic != null && !this.comTraffic.IsDisposed && comTraffic.btnStop.Text == "Stop")
                 {
-                    comTraffic.rtxtBoxMsg.Text += "Tx:  " + string.Join(" ", modbusClient.xmtDatas.Select(n => n.ToString("X2")).ToArray<string>()) + "\r\n";
+                    comTraffic.rtxtBoxMsg.Text += "Tx:  " + string.Join(" ", modbusClient.xmtDatas.Select(n => n.ToString("X2"))) + "\r\n";
                 }
                 //通讯日志接收报文
                 var buffer = DeleteReverseContinuousZero(modbusClient.rcvDatasFC43);
                 if (this.comTraffic != null && !this.comTraffic.IsDisposed && comTraffic.btnStop.Text == "Stop")
                 {
-                    comTraffic.rtxtBoxMsg.Text += "Rx:  " + string.Join(" ", buffer.Select(n => n.ToString("X2")).ToArray<string>()) + "\r\n";
+                    comTraffic.rtxtBoxMsg.Text += "Rx:  " + string.Join(" ", buffer.Select(n => n.ToString("X2"))) + "\r\n";
                 }
                 // Only channels 1 to 8 have an input field; any other number leaves the highlight
                 // as it is.
